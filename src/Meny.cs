@@ -1,0 +1,95 @@
+using UnityEngine;
+using System.Collections;
+
+public class Meny : MonoBehaviour {
+
+		
+	public GameObject flags;
+	public GameObject crown;
+	public GameObject mouth;
+	public bool lerpThisShit;
+	public int counter;
+	public bool FireAnimationDone;
+
+    public AudioClip clip;
+
+
+	public Meny() {
+		counter = 1;
+	}
+
+
+
+	
+	
+	
+    public virtual void Update() {
+
+		bool lerpEnabled = true;
+		if (lerpThisShit==lerpEnabled) {
+			flags.transform.position = Vector3.Lerp(flags.transform.position, new Vector3(2.474386f, -20.00916f, -2.436593f), Time.deltaTime * 0.9f); 
+			crown.transform.position = Vector3.Lerp(crown.transform.position, new Vector3(8.745549f, 1.796722f, 2.061807f), Time.deltaTime * 2); 
+			mouth.transform.position = Vector3.Lerp(mouth.transform.position, new Vector3(10.24844f, 0.7831723f, 1.917729f), Time.deltaTime * 2); 
+			
+			if(FireAnimationDone == false) {
+				StartCoroutine(TurnFireOn(0));
+				audio.PlayOneShot(clip);	
+				StartCoroutine(TurnFireOff(2.3f));
+				FireAnimationDone = true;
+				StartCoroutine(LoadLevel(3));
+			}
+
+		}
+    }
+	
+	 public virtual System.Collections.IEnumerator TurnFireOn (System.Object delay) {
+	
+		yield return new WaitForSeconds(System.Convert.ToSingle(delay));
+		
+		 int counter = 1;
+		while (counter <= 18) {
+				
+				Debug.Log(counter);
+				GameObject fire = GameObject.Find((System.String)"fire"+counter); //Find be object name
+				fire.particleSystem.enableEmission = true;
+				counter++;
+		
+		}
+		counter = 1;
+		
+	}
+	
+	
+	 public virtual System.Collections.IEnumerator TurnFireOff (System.Object delay) {
+		 
+		 yield return new WaitForSeconds(System.Convert.ToSingle(delay));
+		 
+		 while (counter <= 18) {
+				
+				Debug.Log(counter);
+				GameObject fire = GameObject.Find((System.String)"fire"+counter); //Find be object name
+				fire.particleSystem.enableEmission = false;
+				counter++;
+		
+		}
+		counter = 1;
+	 }
+	 
+	 public virtual System.Collections.IEnumerator LoadLevel (System.Object delay) {
+		 
+		 yield return new WaitForSeconds(System.Convert.ToSingle(delay));
+		
+		Debug.Log("load level now!");
+		Application.LoadLevel("SuperScene"); //Load SuperScene
+		
+	 }
+
+	
+	
+	
+    public virtual void OnGUI() {
+			if (GUI.Button(new Rect(20,40,80,20), "Play")) {
+				lerpThisShit = true;
+			}
+    }
+}
