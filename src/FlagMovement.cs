@@ -22,7 +22,7 @@ public class FlagMovement : MonoBehaviour {
         Debug.Log(counter);
 		while (counter < 16) {
 			Debug.Log(counter);
-			GameObject fire = GameObject.Find((System.String)"fire"+counter);
+			GameObject fire = GameObject.Find("fire" + counter);
 			fire.particleEmitter.emit = false; 
 			counter++;
 		}

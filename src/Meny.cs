@@ -50,7 +50,7 @@ public class Meny : MonoBehaviour {
 		while (counter <= 18) {
 				
 				Debug.Log(counter);
-				GameObject fire = GameObject.Find((System.String)"fire"+counter); //Find be object name
+				GameObject fire = GameObject.Find("fire" + counter); //Find be object name
 				fire.particleSystem.enableEmission = true;
 				counter++;
 		
@@ -67,7 +67,7 @@ public class Meny : MonoBehaviour {
 		 while (counter <= 18) {
 				
 				Debug.Log(counter);
-				GameObject fire = GameObject.Find((System.String)"fire"+counter); //Find be object name
+				GameObject fire = GameObject.Find("fire" + counter); //Find be object name
 				fire.particleSystem.enableEmission = false;
 				counter++;
 		
