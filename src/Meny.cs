@@ -25,8 +25,7 @@ public class Meny : MonoBehaviour {
 	
     public virtual void Update() {
 
-		bool lerpEnabled = true;
-		if (lerpThisShit==lerpEnabled) {
+		if (lerpThisShit) {
 			flags.transform.position = Vector3.Lerp(flags.transform.position, new Vector3(2.474386f, -20.00916f, -2.436593f), Time.deltaTime * 0.9f); 
 			crown.transform.position = Vector3.Lerp(crown.transform.position, new Vector3(8.745549f, 1.796722f, 2.061807f), Time.deltaTime * 2); 
 			mouth.transform.position = Vector3.Lerp(mouth.transform.position, new Vector3(10.24844f, 0.7831723f, 1.917729f), Time.deltaTime * 2); 
