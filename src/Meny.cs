@@ -41,9 +41,9 @@ public class Meny : MonoBehaviour {
 		}
     }
 	
-	 public virtual System.Collections.IEnumerator TurnFireOn (System.Object delay) {
+	 public virtual IEnumerator TurnFireOn (float delay) {
 	
-		yield return new WaitForSeconds(System.Convert.ToSingle(delay));
+		yield return new WaitForSeconds(delay);
 		
 		 int counter = 1;
 		while (counter <= 18) {
@@ -59,9 +59,9 @@ public class Meny : MonoBehaviour {
 	}
 	
 	
-	 public virtual System.Collections.IEnumerator TurnFireOff (System.Object delay) {
+	 public virtual IEnumerator TurnFireOff (float delay) {
 		 
-		 yield return new WaitForSeconds(System.Convert.ToSingle(delay));
+		 yield return new WaitForSeconds(delay);
 		 
 		 while (counter <= 18) {
 				
@@ -74,9 +74,9 @@ public class Meny : MonoBehaviour {
 		counter = 1;
 	 }
 	 
-	 public virtual System.Collections.IEnumerator LoadLevel (System.Object delay) {
+	 public virtual IEnumerator LoadLevel (float delay) {
 		 
-		 yield return new WaitForSeconds(System.Convert.ToSingle(delay));
+		 yield return new WaitForSeconds(delay);
 		
 		Debug.Log("load level now!");
 		Application.LoadLevel("SuperScene"); //Load SuperScene
