@@ -49,7 +49,7 @@ public class Meny : MonoBehaviour {
 		while (counter <= 18) {
 				
 				Debug.Log(counter);
-				GameObject fire = GameObject.Find("fire" + counter); //Find be object name
+				GameObject fire = GameObject.Find("fire" + counter); //Find by object name
 				fire.particleSystem.enableEmission = true;
 				counter++;
 		
@@ -66,7 +66,7 @@ public class Meny : MonoBehaviour {
 		 while (counter <= 18) {
 				
 				Debug.Log(counter);
-				GameObject fire = GameObject.Find("fire" + counter); //Find be object name
+				GameObject fire = GameObject.Find("fire" + counter); //Find by object name
 				fire.particleSystem.enableEmission = false;
 				counter++;
 		
