@@ -35,7 +35,7 @@ public class FollowPath : MonoBehaviour {
 		if (Vector3.Distance(currentWaypoint.transform.position, transform.position) < minDistance) {
 			currentIndex++;
 			
-			if ((currentIndex > (waypoints.Length - 1))) {
+			if (currentIndex > waypoints.Length - 1) {
 				currentIndex = 0;
 			}
 			
@@ -47,8 +47,8 @@ public class FollowPath : MonoBehaviour {
 	
 	
     public virtual void MoveTowardWaypoint() {
-		Vector3 direction = (currentWaypoint.transform.position - transform.position);
-		Vector3 velocity = ((direction.normalized * moveSpeed) * Time.deltaTime);
+		Vector3 direction = currentWaypoint.transform.position - transform.position;
+		Vector3 velocity = direction.normalized * moveSpeed * Time.deltaTime;
 		transform.position=transform.position + velocity;
 		transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(direction), (4 * Time.deltaTime));
     }
