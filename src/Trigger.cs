@@ -12,9 +12,6 @@ public class Trigger : MonoBehaviour {
     public bool triggered;
 	
 	
-    public Trigger() {
-		
-    }
 	
 	
 	
